@@ -1,0 +1,16 @@
+using Microsoft.AspNetCore.Mvc;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+
+namespace RenneVik.EvnoZa.Request
+{
+    /// <summary>
+    /// 获取整改记录列表请求类
+    /// </summary>
+    [Description("获取整改记录列表请求类")]
+	[DisplayName("获取整改记录列表请求类")]
+	[Serializable]
+    public class ListRectificationRecordRequest: IRequest
+    {
+    }
+}
