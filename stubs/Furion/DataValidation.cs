@@ -1,0 +1,35 @@
+// Stand-in for Furion (not served): DataAnnotations validation of requests, answered with 400 and the messages.
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.Filters;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace Furion.DataValidation
+{
+    /// <summary>
+    /// Answers 400 with the validation messages when a request fails its DataAnnotations.
+    /// </summary>
+    public class DataValidationFilter : IActionFilter
+    {
+        public void OnActionExecuting(ActionExecutingContext context)
+        {
+            if (context.ModelState.IsValid) return;
+            var errors = context.ModelState.Values.SelectMany(v => v.Errors)
+                .Select(e => !string.IsNullOrEmpty(e.ErrorMessage) ? e.ErrorMessage : e.Exception?.Message).ToList();
+            context.Result = new BadRequestObjectResult(new { errors });
+        }
+
+        public void OnActionExecuted(ActionExecutedContext context) { }
+    }
+
+    public static class DataValidationExtensions
+    {
+        /// <summary>
+        /// Validates requests by their DataAnnotations alone.
+        /// </summary>
+        public static IMvcBuilder AddDataValidation(this IMvcBuilder mvc) => mvc.AddMvcOptions(o =>
+        {
+            o.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true;
+            o.Filters.Add<DataValidationFilter>();
+        });
+    }
+}
