@@ -29,7 +29,7 @@ public abstract class ServiceBase<TEntity>(EvnoZaDbContext db, ICurrentUser curr
     /// <summary>
     /// 分页，最新的在前
     /// </summary>
-    protected virtual async Task<IPagedList<T>> PageAsync<T>(IQueryable<TEntity> query, PageRequest request, CancellationToken cancellationToken) where T : new()
+    protected virtual async Task<IPagedList<T>> PageAsync<T>(IQueryable<TEntity> query, PageRequest request, CancellationToken cancellationToken) where T : notnull, new()
     {
         var index = Math.Max(request.PageIndex, 1);
         var rows = await query.OrderByDescending(e => e.Id).Skip((index - 1) * request.PageSize).Take(request.PageSize).ToListAsync(cancellationToken);
@@ -45,7 +45,7 @@ public abstract class ServiceBase<TEntity>(EvnoZaDbContext db, ICurrentUser curr
     /// <summary>
     /// 列表，最新的在前
     /// </summary>
-    protected virtual async Task<IEnumerable<T>> ListAsync<T>(IQueryable<TEntity> query, CancellationToken cancellationToken) where T : new()
+    protected virtual async Task<IEnumerable<T>> ListAsync<T>(IQueryable<TEntity> query, CancellationToken cancellationToken) where T : notnull, new()
         => (await query.OrderByDescending(e => e.Id).ToListAsync(cancellationToken)).Select(Map<T>).ToList();
 
     /// <summary>
@@ -87,7 +87,7 @@ public abstract class ServiceBase<TEntity>(EvnoZaDbContext db, ICurrentUser curr
     /// <summary>
     /// 新建 T，并写入 source 的同名字段
     /// </summary>
-    public static T Map<T>(object source) where T : new() => Copy(source, new T());
+    public static T Map<T>(object source) where T : notnull, new() => Copy(source, new T());
 
     /// <summary>
     /// 把 source 的可读字段写入 target 的同名可写字段（枚举写作整数，空值不写入非空字段）
