@@ -1,4 +1,7 @@
+using MiniExcelLibs;
 using Microsoft.EntityFrameworkCore;
+using System.ComponentModel;
+using System.Reflection;
 using RenneVik.Entity;
 using RenneVik.EvnoZa.Data;
 using RenneVik.EvnoZa.Entity;
@@ -43,10 +46,10 @@ public abstract class ServiceBase<TEntity>(EvnoZaDbContext db, ICurrentUser curr
     }
 
     /// <summary>
-    /// 列表，最新的在前
+    /// 列表，最新的在前（oldestFirst 时最早的在前）
     /// </summary>
-    protected virtual async Task<IEnumerable<T>> ListAsync<T>(IQueryable<TEntity> query, CancellationToken cancellationToken) where T : notnull, new()
-        => (await query.OrderByDescending(e => e.Id).ToListAsync(cancellationToken)).Select(Map<T>).ToList();
+    protected virtual async Task<IEnumerable<T>> ListAsync<T>(IQueryable<TEntity> query, CancellationToken cancellationToken, bool oldestFirst = false) where T : notnull, new()
+        => (await (oldestFirst ? query.OrderBy(e => e.Id) : query.OrderByDescending(e => e.Id)).ToListAsync(cancellationToken)).Select(Map<T>).ToList();
 
     /// <summary>
     /// 按主键获取，不存在时为 null
@@ -83,6 +86,19 @@ public abstract class ServiceBase<TEntity>(EvnoZaDbContext db, ICurrentUser curr
     /// </summary>
     protected virtual async Task<bool> RemoveAsync(long id, CancellationToken cancellationToken)
         => await Table.Where(e => e.Id == id).ExecuteDeleteAsync(cancellationToken) > 0;
+
+    /// <summary>
+    /// xlsx 文件：每行一条，列名取行类型各字段的 DisplayName（无名字段与列表字段不导出），文件名为 name.xlsx
+    /// </summary>
+    protected virtual XlsxFileResult Xlsx<T>(IEnumerable<T> rows, string name)
+    {
+        var columns = typeof(T).GetProperties()
+            .Where(p => p.GetCustomAttribute<DisplayNameAttribute>()?.DisplayName.HasVal() == true && (p.PropertyType == typeof(string) || !typeof(System.Collections.IEnumerable).IsAssignableFrom(p.PropertyType)))
+            .GroupBy(p => p.GetCustomAttribute<DisplayNameAttribute>()!.DisplayName).Select(g => g.First()).ToList();
+        var stream = new MemoryStream();
+        stream.SaveAs(rows.Select(r => columns.ToDictionary(c => c.GetCustomAttribute<DisplayNameAttribute>()!.DisplayName, c => c.GetValue(r))).ToList());
+        return new XlsxFileResult(stream.ToArray(), name + ".xlsx");
+    }
 
     /// <summary>
     /// 新建 T，并写入 source 的同名字段
