@@ -1,6 +1,7 @@
 // Stand-in for Furion (not served): DataAnnotations validation of requests, answered with 400 and the messages.
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Filters;
+using Microsoft.AspNetCore.Mvc.ModelBinding.Metadata;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Furion.DataValidation
@@ -21,6 +22,19 @@ namespace Furion.DataValidation
         public void OnActionExecuted(ActionExecutedContext context) { }
     }
 
+    /// <summary>
+    /// A member whose display name is empty ([Display(Name = "")]) is named by its own name in messages.
+    /// </summary>
+    public class EmptyDisplayNameProvider : IDisplayMetadataProvider
+    {
+        public void CreateDisplayMetadata(DisplayMetadataProviderContext context)
+        {
+            var displayName = context.DisplayMetadata.DisplayName;
+            if (displayName != null && string.IsNullOrEmpty(displayName()) && context.Key.Name is { } name)
+                context.DisplayMetadata.DisplayName = () => name;
+        }
+    }
+
     public static class DataValidationExtensions
     {
         /// <summary>
@@ -30,6 +44,7 @@ namespace Furion.DataValidation
         {
             o.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true;
             o.Filters.Add<DataValidationFilter>();
+            o.ModelMetadataDetailsProviders.Add(new EmptyDisplayNameProvider());
         });
     }
 }
