@@ -61,11 +61,8 @@ public class ChangeImpactMappingService(EvnoZaDbContext db, ICurrentUser current
 
     /// <inheritdoc />
     [DisplayName("同步变更影响关联")]
-    public virtual async Task<bool> SyncAsync(SyncRequest<SetChangeImpactMappingRequest> request, CancellationToken cancellationToken = default)
-    {
-        foreach (var item in request.Items) await SetAsync(item, cancellationToken);
-        return true;
-    }
+    public virtual Task<bool> SyncAsync(SyncRequest<SetChangeImpactMappingRequest> request, CancellationToken cancellationToken = default)
+        => SyncEachAsync(request.Items, SetAsync, cancellationToken);
 
     /// <inheritdoc />
     [DisplayName("删除变更影响关联")]

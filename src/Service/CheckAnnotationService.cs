@@ -34,11 +34,8 @@ public class CheckAnnotationService(EvnoZaDbContext db, ICurrentUser currentUser
 
     /// <inheritdoc />
     [DisplayName("同步检查批注")]
-    public virtual async Task<bool> SyncAsync(SyncRequest<SetCheckAnnotationRequest> request, CancellationToken cancellationToken = default)
-    {
-        foreach (var item in request.Items) await SetAsync(item, cancellationToken);
-        return true;
-    }
+    public virtual Task<bool> SyncAsync(SyncRequest<SetCheckAnnotationRequest> request, CancellationToken cancellationToken = default)
+        => SyncEachAsync(request.Items, SetAsync, cancellationToken);
 
     /// <inheritdoc />
     [DisplayName("删除检查批注")]

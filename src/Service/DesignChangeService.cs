@@ -74,11 +74,8 @@ public class DesignChangeService(EvnoZaDbContext db, ICurrentUser currentUser, I
 
     /// <inheritdoc />
     [DisplayName("同步存储变更单基本信息，作为全流程核心关联")]
-    public virtual async Task<bool> SyncAsync(SyncRequest<SetDesignChangeRequest> request, CancellationToken cancellationToken = default)
-    {
-        foreach (var item in request.Items) await SetAsync(item, cancellationToken);
-        return true;
-    }
+    public virtual Task<bool> SyncAsync(SyncRequest<SetDesignChangeRequest> request, CancellationToken cancellationToken = default)
+        => SyncEachAsync(request.Items, SetAsync, cancellationToken);
 
     /// <inheritdoc />
     [DisplayName("删除存储变更单基本信息，作为全流程核心关联")]

@@ -39,11 +39,8 @@ public class InspectionIssuesCCRelationsService(EvnoZaDbContext db, ICurrentUser
 
     /// <inheritdoc />
     [DisplayName("同步巡检问题抄送人关联")]
-    public virtual async Task<bool> SyncAsync(SyncRequest<SetInspectionIssuesCCRelationsRequest> request, CancellationToken cancellationToken = default)
-    {
-        foreach (var item in request.Items) await SetAsync(item, cancellationToken);
-        return true;
-    }
+    public virtual Task<bool> SyncAsync(SyncRequest<SetInspectionIssuesCCRelationsRequest> request, CancellationToken cancellationToken = default)
+        => SyncEachAsync(request.Items, SetAsync, cancellationToken);
 
     /// <inheritdoc />
     [DisplayName("删除巡检问题抄送人关联")]

@@ -147,11 +147,7 @@ public class InspectionIssuesService(EvnoZaDbContext db, ICurrentUser currentUse
         var (from, to) = InspectionStatistics.MonthOf(month);
         var me = CurrentUser.Id;
         var issues = await Table.Where(e => e.CreateTime >= from && e.CreateTime < to).ToListAsync(cancellationToken);
-        var ids = issues.Select(e => e.Id).ToList();
-        var copied = await Db.Set<InspectionIssuesCCRelations>()
-            .Where(c => c.SourceType == Constant.INSPECTION_ISSUES && c.UserId == me && ids.Contains(c.IIId)).Select(c => c.IIId).ToListAsync(cancellationToken);
-        var recorded = await Db.Set<RectificationRecord>()
-            .Where(r => r.SourceType == Constant.INSPECTION_ISSUES && r.CreateBy == me && ids.Contains(r.IIId)).Select(r => r.IIId).ToListAsync(cancellationToken);
+        var (copied, recorded) = await InspectionStatistics.MarksAsync(Db, Constant.INSPECTION_ISSUES, me, issues.Select(e => e.Id).ToList(), cancellationToken);
         var auth = CurrentUser.HasPermission(Constant.EVNOZA_INSPECTION_HANDLEPROBLEM);
         return issues.Select(e =>
             {
@@ -291,11 +287,8 @@ public class InspectionIssuesService(EvnoZaDbContext db, ICurrentUser currentUse
 
     /// <inheritdoc />
     [DisplayName("同步巡检问题主")]
-    public virtual async Task<bool> SyncAsync(SyncRequest<SetInspectionIssuesRequest> request, CancellationToken cancellationToken = default)
-    {
-        foreach (var item in request.Items) await SetAsync(item, cancellationToken);
-        return true;
-    }
+    public virtual Task<bool> SyncAsync(SyncRequest<SetInspectionIssuesRequest> request, CancellationToken cancellationToken = default)
+        => SyncEachAsync(request.Items, SetAsync, cancellationToken);
 
     /// <inheritdoc />
     [DisplayName("删除巡检问题主")]

@@ -1,3 +1,7 @@
+using Microsoft.EntityFrameworkCore;
+using RenneVik.EvnoZa.Data;
+using RenneVik.EvnoZa.Entity;
+
 namespace RenneVik.EvnoZa.Service;
 
 /// <summary>
@@ -48,4 +52,11 @@ public static class InspectionStatistics
         var from = new DateTime(month.Year, month.Month, 1);
         return (from, from.AddMonths(1));
     }
+
+    /// <summary>
+    /// Of the given issues or reports (sourceType), those copied to user me and those me wrote a rectification record on.
+    /// </summary>
+    public static async Task<(List<long> Copied, List<long> Recorded)> MarksAsync(EvnoZaDbContext db, int sourceType, long me, List<long> ids, CancellationToken cancellationToken)
+        => (await db.Set<InspectionIssuesCCRelations>().Where(c => c.SourceType == sourceType && c.UserId == me && ids.Contains(c.IIId)).Select(c => c.IIId).ToListAsync(cancellationToken),
+            await db.Set<RectificationRecord>().Where(r => r.SourceType == sourceType && r.CreateBy == me && ids.Contains(r.IIId)).Select(r => r.IIId).ToListAsync(cancellationToken));
 }

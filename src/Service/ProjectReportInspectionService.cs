@@ -73,11 +73,7 @@ public class ProjectReportInspectionService(EvnoZaDbContext db, ICurrentUser cur
         var (from, to) = InspectionStatistics.MonthOf(request.Month);
         var me = CurrentUser.Id;
         var reports = await Table.Where(e => e.CreateTime >= from && e.CreateTime < to).ToListAsync(cancellationToken);
-        var ids = reports.Select(e => e.Id).ToList();
-        var copied = await Db.Set<InspectionIssuesCCRelations>()
-            .Where(c => c.SourceType == Constant.ENGINEERING_INSPECTION && c.UserId == me && ids.Contains(c.IIId)).Select(c => c.IIId).ToListAsync(cancellationToken);
-        var recorded = await Db.Set<RectificationRecord>()
-            .Where(r => r.SourceType == Constant.ENGINEERING_INSPECTION && r.CreateBy == me && ids.Contains(r.IIId)).Select(r => r.IIId).ToListAsync(cancellationToken);
+        var (copied, recorded) = await InspectionStatistics.MarksAsync(Db, Constant.ENGINEERING_INSPECTION, me, reports.Select(e => e.Id).ToList(), cancellationToken);
         var items = reports.Select(e =>
         {
             var item = Map<ProjectReportInspectionStatResponse>(e);
@@ -146,11 +142,8 @@ public class ProjectReportInspectionService(EvnoZaDbContext db, ICurrentUser cur
 
     /// <inheritdoc />
     [DisplayName("同步工程报检")]
-    public virtual async Task<bool> SyncAsync(SyncRequest<SetProjectReportInspectionRequest> request, CancellationToken cancellationToken = default)
-    {
-        foreach (var item in request.Items) await SetAsync(item, cancellationToken);
-        return true;
-    }
+    public virtual Task<bool> SyncAsync(SyncRequest<SetProjectReportInspectionRequest> request, CancellationToken cancellationToken = default)
+        => SyncEachAsync(request.Items, SetAsync, cancellationToken);
 
     /// <inheritdoc />
     [DisplayName("删除工程报检")]

@@ -70,11 +70,8 @@ public class RectificationRecordService(EvnoZaDbContext db, ICurrentUser current
 
     /// <inheritdoc />
     [DisplayName("同步整改记录")]
-    public virtual async Task<bool> SyncAsync(SyncRequest<SetRectificationRecordRequest> request, CancellationToken cancellationToken = default)
-    {
-        foreach (var item in request.Items) await SetAsync(item, cancellationToken);
-        return true;
-    }
+    public virtual Task<bool> SyncAsync(SyncRequest<SetRectificationRecordRequest> request, CancellationToken cancellationToken = default)
+        => SyncEachAsync(request.Items, SetAsync, cancellationToken);
 
     /// <inheritdoc />
     [DisplayName("删除整改记录")]

@@ -82,6 +82,15 @@ public abstract class ServiceBase<TEntity>(EvnoZaDbContext db, ICurrentUser curr
     }
 
     /// <summary>
+    /// 同步：每一项按设置处理
+    /// </summary>
+    protected virtual async Task<bool> SyncEachAsync<TSet>(IEnumerable<TSet> items, Func<TSet, CancellationToken, Task<bool>> set, CancellationToken cancellationToken)
+    {
+        foreach (var item in items) await set(item, cancellationToken);
+        return true;
+    }
+
+    /// <summary>
     /// 按主键删除，不存在时为 false
     /// </summary>
     protected virtual async Task<bool> RemoveAsync(long id, CancellationToken cancellationToken)

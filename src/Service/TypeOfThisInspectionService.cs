@@ -102,11 +102,8 @@ public class TypeOfThisInspectionService(EvnoZaDbContext db, ICurrentUser curren
 
     /// <inheritdoc />
     [DisplayName("同步本次检查类型")]
-    public virtual async Task<bool> SyncAsync(SyncRequest<SetTypeOfThisInspectionRequest> request, CancellationToken cancellationToken = default)
-    {
-        foreach (var item in request.Items) await SetAsync(item, cancellationToken);
-        return true;
-    }
+    public virtual Task<bool> SyncAsync(SyncRequest<SetTypeOfThisInspectionRequest> request, CancellationToken cancellationToken = default)
+        => SyncEachAsync(request.Items, SetAsync, cancellationToken);
 
     /// <inheritdoc />
     [DisplayName("删除本次检查类型")]

@@ -40,7 +40,7 @@ namespace RenneVik.Broker
 
         public BrokerAddress BrokerAddress => new("DatabaseQueue", _dataSource.ConnectionString);
 
-        private Task EnsureCreatedAsync() => _created ??= ExecuteAsync("""
+        private Task EnsureCreatedAsync() => _created is { IsFaulted: false } ? _created : _created = ExecuteAsync("""
             SELECT pg_advisory_xact_lock(4711);
             CREATE TABLE IF NOT EXISTS broker_message (id bigserial PRIMARY KEY, name text NOT NULL, headers text NOT NULL, body bytea NOT NULL);
             CREATE TABLE IF NOT EXISTS broker_delivery (message_id bigint NOT NULL, grp text NOT NULL, PRIMARY KEY (message_id, grp));
