@@ -87,6 +87,20 @@ public class InspectionIssuesTests(BackEnd backEnd)
     }
 
     [Fact]
+    public async Task A_status_log_asked_for_on_change_is_written_only_when_the_status_changes()
+    {
+        var order = Random.Shared.NextInt64(1_000_000, long.MaxValue);
+        object Log(int status) => new { id = order, status, messageStr = "s" + status, createName = "甲", sourceType = 2 };
+        Assert.True((bool)(await backEnd.PostAsync("/api/status-change-logs/add-status-change-logs/true", Log(1), user: 5))!);
+        Assert.False((bool)(await backEnd.PostAsync("/api/status-change-logs/add-status-change-logs/true", Log(1)))!);
+        Assert.True((bool)(await backEnd.PostAsync("/api/status-change-logs/add-status-change-logs/false", Log(1)))!);
+        Assert.True((bool)(await backEnd.PostAsync("/api/status-change-logs/add-status-change-logs/true", Log(2)))!);
+        var logs = await backEnd.PostAsync("/api/status-change-logs/get-list/2", new[] { order });
+        Assert.Equal([(1, 5L), (1, 0L), (2, 0L)], logs.Select(l => ((int)l["status"]!, (long)l["createBy"]!)));
+        Assert.Empty(await backEnd.PostAsync("/api/status-change-logs/get-list/1", new[] { order }));
+    }
+
+    [Fact]
     public async Task A_blank_required_field_answers_400_with_its_message()
     {
         var (status, text) = await backEnd.SendAsync("/api/inspection-issues/add",

@@ -1,4 +1,3 @@
-using Furion.DependencyInjection;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using RenneVik.Enums;
@@ -13,7 +12,7 @@ namespace RenneVik.EvnoZa.Service;
 /// </summary>
 [Description("存储变更单基本信息，作为全流程核心关联服务")]
 public class DesignChangeService(EvnoZaDbContext db, ICurrentUser currentUser, IChangeImpactMappingService changeImpactMappingService)
-    : ServiceBase<DesignChange>(db, currentUser), IDesignChangeExtendService, IDesignChangeService, ITransient
+    : ServiceBase<DesignChange>(db, currentUser), IDesignChangeExtendService, IDesignChangeService
 {
     /// <summary>
     /// 按创建日期（整天）、分部分项与状态筛选

@@ -1,4 +1,3 @@
-using Furion.DependencyInjection;
 using RenneVik.EvnoZa.Data;
 using RenneVik.EvnoZa.Entity;
 using System.ComponentModel;
@@ -10,7 +9,7 @@ namespace RenneVik.EvnoZa.Service;
 /// </summary>
 [Description("巡检问题抄送人关联服务")]
 public class InspectionIssuesCCRelationsService(EvnoZaDbContext db, ICurrentUser currentUser)
-    : ServiceBase<InspectionIssuesCCRelations>(db, currentUser), IInspectionIssuesCCRelationsService, ITransient
+    : ServiceBase<InspectionIssuesCCRelations>(db, currentUser), IInspectionIssuesCCRelationsService
 {
     /// <inheritdoc />
     [DisplayName("根据主表Id获取关联的数据信息")]

@@ -1,5 +1,4 @@
 using DotNetCore.CAP;
-using Furion.DependencyInjection;
 using Microsoft.EntityFrameworkCore;
 using MiniExcelLibs;
 using RenneVik.Enums;
@@ -17,7 +16,7 @@ namespace RenneVik.EvnoZa.Service;
 [Description("巡检问题主服务")]
 public class InspectionIssuesService(EvnoZaDbContext db, ICurrentUser currentUser, IRectificationRecordService rectificationRecordService,
     IInspectionIssuesCCRelationsService inspectionIssuesCCRelationsService, IStatusChangeLogsService statusChangeLogsService, ICapPublisher capPublisher)
-    : ServiceBase<InspectionIssues>(db, currentUser), IInspectionIssuesService, ITransient
+    : ServiceBase<InspectionIssues>(db, currentUser), IInspectionIssuesService
 {
     /// <summary>
     /// 消息中心的主题

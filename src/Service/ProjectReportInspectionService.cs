@@ -1,4 +1,3 @@
-using Furion.DependencyInjection;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using RenneVik.Enums;
@@ -14,7 +13,7 @@ namespace RenneVik.EvnoZa.Service;
 [Description("工程报检服务")]
 public class ProjectReportInspectionService(EvnoZaDbContext db, ICurrentUser currentUser, IInspectionIssuesCCRelationsService inspectionIssuesCCRelationsService,
     IRectificationRecordService rectificationRecordService, ITypeOfThisInspectionService typeOfThisInspectionService)
-    : ServiceBase<ProjectReportInspection>(db, currentUser), IProjectReportInspectionService, ITransient
+    : ServiceBase<ProjectReportInspection>(db, currentUser), IProjectReportInspectionService
 {
     /// <summary>
     /// 各状态等待的工程督查权限：待审批 → 审批，已审批 → 环境联检，已确认 → 批复，已整改待审核 → 环境代表复查

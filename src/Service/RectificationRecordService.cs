@@ -1,5 +1,4 @@
 using DotNetCore.CAP;
-using Furion.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection;
 using RenneVik.Enums;
 using RenneVik.EvnoZa.Data;
@@ -13,7 +12,7 @@ namespace RenneVik.EvnoZa.Service;
 /// </summary>
 [Description("整改记录服务")]
 public class RectificationRecordService(EvnoZaDbContext db, ICurrentUser currentUser, IServiceProvider serviceProvider, ICapPublisher capPublisher)
-    : ServiceBase<RectificationRecord>(db, currentUser), IRectificationRecordService, ITransient
+    : ServiceBase<RectificationRecord>(db, currentUser), IRectificationRecordService
 {
     /// <summary>
     /// 记录把问题推进到的状态：整改上报（2）→ 已整改待审核；整改复核（3）→ 通过则已验收，驳回则回到待整改

@@ -1,4 +1,3 @@
-using Furion.DependencyInjection;
 using Microsoft.EntityFrameworkCore;
 using RenneVik.EvnoZa.Abstraction.Request;
 using RenneVik.EvnoZa.Data;
@@ -12,7 +11,7 @@ namespace RenneVik.EvnoZa.Service;
 /// </summary>
 [Description("状态变更日志服务")]
 public class StatusChangeLogsService(EvnoZaDbContext db, ICurrentUser currentUser)
-    : ServiceBase<StatusChangeLogs>(db, currentUser), IStatusChangeLogsService, ITransient
+    : ServiceBase<StatusChangeLogs>(db, currentUser), IStatusChangeLogsService
 {
     /// <inheritdoc />
     [DisplayName("获取需求表状态变更列表")]

@@ -1,4 +1,3 @@
-using Furion.DependencyInjection;
 using Microsoft.EntityFrameworkCore;
 using RenneVik.EvnoZa.Data;
 using RenneVik.EvnoZa.Entity;
@@ -11,7 +10,7 @@ namespace RenneVik.EvnoZa.Service;
 /// </summary>
 [Description("本次检查类型服务")]
 public class TypeOfThisInspectionService(EvnoZaDbContext db, ICurrentUser currentUser)
-    : ServiceBase<TypeOfThisInspection>(db, currentUser), ITypeOfThisInspectionService, ITransient
+    : ServiceBase<TypeOfThisInspection>(db, currentUser), ITypeOfThisInspectionService
 {
     /// <summary>
     /// 修改一条检查类型（不存在时为 false），并记修改人及时间
