@@ -148,14 +148,13 @@ public class InspectionIssuesService(EvnoZaDbContext db, ICurrentUser currentUse
         var issues = await Table.Where(e => e.CreateTime >= from && e.CreateTime < to).ToListAsync(cancellationToken);
         var (copied, recorded) = await InspectionStatistics.MarksAsync(Db, Constant.INSPECTION_ISSUES, me, issues.Select(e => e.Id).ToList(), cancellationToken);
         var auth = CurrentUser.HasPermission(Constant.EVNOZA_INSPECTION_HANDLEPROBLEM);
-        return issues.Select(e =>
-            {
-                var item = Map<InspectionIssueStatResponse>(e);
-                item.IsExistsRecord = recorded.Contains(e.Id);
-                item.IsBtnAuth = auth;
-                return (e, item, copied.Contains(e.Id));
-            })
-            .Where(x => !isMe || x.e.CreateBy == me || x.e.RectificationId == me || x.Item3).ToList();
+        return issues.Where(e => !isMe || e.CreateBy == me || e.RectificationId == me || copied.Contains(e.Id)).Select(e =>
+        {
+            var item = Map<InspectionIssueStatResponse>(e);
+            item.IsExistsRecord = recorded.Contains(e.Id);
+            item.IsBtnAuth = auth;
+            return (e, item, copied.Contains(e.Id));
+        }).ToList();
     }
 
     /// <inheritdoc />

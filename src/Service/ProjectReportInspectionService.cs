@@ -73,14 +73,14 @@ public class ProjectReportInspectionService(EvnoZaDbContext db, ICurrentUser cur
         var me = CurrentUser.Id;
         var reports = await Table.Where(e => e.CreateTime >= from && e.CreateTime < to).ToListAsync(cancellationToken);
         var (copied, recorded) = await InspectionStatistics.MarksAsync(Db, Constant.ENGINEERING_INSPECTION, me, reports.Select(e => e.Id).ToList(), cancellationToken);
-        var items = reports.Select(e =>
+        var items = reports.Where(e => !request.IsMe || e.CreateBy == me || e.FieldEngineerId == me || copied.Contains(e.Id)).Select(e =>
         {
             var item = Map<ProjectReportInspectionStatResponse>(e);
             item.State = e.Status;
             item.IsExistsRecord = recorded.Contains(e.Id);
             item.IsBtnAuth = AwaitedPermission(e.Status) is { } permission && CurrentUser.HasPermission(permission);
             return ((InspectionIssueStatResponse)item, copied.Contains(e.Id));
-        }).Where(x => !request.IsMe || x.Item1.CreateBy == me || ((ProjectReportInspectionStatResponse)x.Item1).FieldEngineerId == me || x.Item2);
+        });
         return InspectionStatistics.Count(items.ToList(), me, request.IsProjectManager);
     }
 
