@@ -30,8 +30,7 @@ public class InspectionIssuesService(EvnoZaDbContext db, ICurrentUser currentUse
     {
         issue.State = (int)state;
         if (state == InspectionIssuesState.RectifiedToBeReviewed) issue.RectificationApplyTime = DateTime.Now;
-        issue.ModifyBy = CurrentUser.Id;
-        issue.ModifyTime = DateTime.Now;
+        Touch(issue);
         await Db.SaveChangesAsync(cancellationToken);
         var text = state.GetDescription();
         await statusChangeLogsService.AddStatusChangeLogs(new SetStatusChangeRequest

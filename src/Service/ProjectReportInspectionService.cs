@@ -86,16 +86,12 @@ public class ProjectReportInspectionService(EvnoZaDbContext db, ICurrentUser cur
 
     /// <inheritdoc />
     [DisplayName("改变状态")]
-    public virtual async Task<bool> ChangeStateAsync(ValueText<long, InspectionIssuesState> request, CancellationToken cancellationToken = default)
-    {
-        if (await Table.FindAsync([request.Value], cancellationToken) is not { } report) return false;
-        report.Status = (int)request.Text;
-        if (request.Text == InspectionIssuesState.RectifiedToBeReviewed) report.RectificationApplyTime = DateTime.Now;
-        report.ModifyBy = CurrentUser.Id;
-        report.ModifyTime = DateTime.Now;
-        await Db.SaveChangesAsync(cancellationToken);
-        return true;
-    }
+    public virtual Task<bool> ChangeStateAsync(ValueText<long, InspectionIssuesState> request, CancellationToken cancellationToken = default)
+        => UpdateAsync(request.Value, report =>
+        {
+            report.Status = (int)request.Text;
+            if (request.Text == InspectionIssuesState.RectifiedToBeReviewed) report.RectificationApplyTime = DateTime.Now;
+        }, cancellationToken);
 
     /// <inheritdoc />
     [DisplayName("获取工程报检分页列表")]

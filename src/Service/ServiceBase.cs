@@ -72,13 +72,31 @@ public abstract class ServiceBase<TEntity>(EvnoZaDbContext db, ICurrentUser curr
             created.CreateBy = CurrentUser.Id;
             created.CreateTime = DateTime.Now;
         }
-        if (entity is IModified modified)
-        {
-            modified.ModifyBy = CurrentUser.Id;
-            modified.ModifyTime = DateTime.Now;
-        }
+        Touch(entity);
         await Db.SaveChangesAsync(cancellationToken);
         return entity;
+    }
+
+    /// <summary>
+    /// 记修改人及修改时间
+    /// </summary>
+    protected virtual void Touch(TEntity entity)
+    {
+        if (entity is not IModified modified) return;
+        modified.ModifyBy = CurrentUser.Id;
+        modified.ModifyTime = DateTime.Now;
+    }
+
+    /// <summary>
+    /// 修改一行（不存在时为 false），并记修改人及时间
+    /// </summary>
+    protected virtual async Task<bool> UpdateAsync(long id, Action<TEntity> change, CancellationToken cancellationToken)
+    {
+        if (await Table.FindAsync([id], cancellationToken) is not { } entity) return false;
+        change(entity);
+        Touch(entity);
+        await Db.SaveChangesAsync(cancellationToken);
+        return true;
     }
 
     /// <summary>

@@ -12,19 +12,6 @@ namespace RenneVik.EvnoZa.Service;
 public class TypeOfThisInspectionService(EvnoZaDbContext db, ICurrentUser currentUser)
     : ServiceBase<TypeOfThisInspection>(db, currentUser), ITypeOfThisInspectionService
 {
-    /// <summary>
-    /// 修改一条检查类型（不存在时为 false），并记修改人及时间
-    /// </summary>
-    protected virtual async Task<bool> UpdateAsync(long id, Action<TypeOfThisInspection> change, CancellationToken cancellationToken)
-    {
-        if (await Table.FindAsync([id], cancellationToken) is not { } type) return false;
-        change(type);
-        type.ModifyBy = CurrentUser.Id;
-        type.ModifyTime = DateTime.Now;
-        await Db.SaveChangesAsync(cancellationToken);
-        return true;
-    }
-
     /// <inheritdoc />
     [DisplayName("根据工程报检Id获取关联的数据信息")]
     public virtual Task<IEnumerable<TypeOfThisInspectionItemResponse>> GetListByHostIdAsync(long iid, CancellationToken cancellationToken = default)
