@@ -87,6 +87,18 @@ public class InspectionIssuesTests(BackEnd backEnd)
     }
 
     [Fact]
+    public async Task A_deadline_and_a_filter_date_with_a_zone_are_taken_as_that_instant_in_local_time()
+    {
+        var title = "时区问题" + Guid.NewGuid().ToString("N");
+        var id = await AddAsync(backEnd, title: title);
+        var deadline = new DateTime(2026, 12, 20, 0, 0, 0, DateTimeKind.Utc);
+        Assert.True((bool)(await PassAsync(backEnd, id, endTime: deadline))!);
+        Assert.Equal(deadline.ToLocalTime(), (DateTime)(await ModelAsync(id))["rectificationEndTime"]!);
+        var page = await backEnd.PostAsync("/api/inspection-issues/page", new { title, begTime = DateTime.Today.ToUniversalTime() });
+        Assert.Equal(id, (long)page["items"]!.Single()["id"]!);
+    }
+
+    [Fact]
     public async Task A_status_log_asked_for_on_change_is_written_only_when_the_status_changes()
     {
         var order = Random.Shared.NextInt64(1_000_000, long.MaxValue);
