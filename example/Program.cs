@@ -41,15 +41,18 @@ builder.Services.AddCap(o =>
 });
 using (var host = builder.Build())
 {
-    await host.StartAsync();
-    await host.Services.GetRequiredService<ICapPublisher>().PublishAsync(args[1], JsonDocument.Parse(args[2]).RootElement);
-    // Wait until CAP has handed the stored message on to the broker.
+    // Start CAP and wait until it runs: a message published before that waits for CAP's retry.
+    await host.Services.GetRequiredService<IBootstrapper>().BootstrapAsync();
+    var headers = new Dictionary<string, string?>();
+    await host.Services.GetRequiredService<ICapPublisher>().PublishAsync(args[1], JsonDocument.Parse(args[2]).RootElement, headers);
+    // Wait until CAP has handed this stored message on to the broker.
     await using var connection = new NpgsqlConnection(connectionString);
     await connection.OpenAsync();
     for (var i = 0; i < 50; i++)
     {
-        await using var pending = new NpgsqlCommand("""SELECT count(*) FROM cap.published WHERE "StatusName" <> 'Succeeded'""", connection);
-        if ((long)(await pending.ExecuteScalarAsync())! == 0) break;
+        await using var pending = new NpgsqlCommand("""SELECT "StatusName" FROM cap.published WHERE "Id" = @id""", connection);
+        pending.Parameters.AddWithValue("id", long.Parse(headers[DotNetCore.CAP.Messages.Headers.MessageId]!));
+        if ((string?)await pending.ExecuteScalarAsync() == "Succeeded") break;
         await Task.Delay(200);
     }
     await host.StopAsync();
