@@ -100,7 +100,7 @@ public class TableNames(string name, string text = "") : Enum(name, text), IEqua
             return null;
         // Matching is on the upper-cased name, so any casing of a known table returns the shared
         // static instance.
-        switch (name.ToUpper())
+        switch (name.ToUpperInvariant())
         {
             case "CHANGEIMPACTMAPPING":
                 {
