@@ -268,7 +268,7 @@ namespace RenneVik.EvnoZa.Request
             {
                 // The conversion runs only when HasVal accepts the list. Otherwise a null list is
                 // never enumerated here.
-                if (BeginAttachmentpath.HasVal<ValueText<string>>())
+                if (BeginAttachmentpath.HasVal())
                 {
                     // The loop assigns to the items it already holds, so the change is visible
                     // through BeginAttachmentpath to every other caller as well.
@@ -284,7 +284,7 @@ namespace RenneVik.EvnoZa.Request
                 // An empty or missing list is stored as an empty string, never as "[]" or null.
                 // Example: one item with Value "a" and Text "x" becomes a one-element JSON array
                 // holding that pair, with Text already converted.
-                return BeginAttachmentpath.HasVal<ValueText<string>>()
+                return BeginAttachmentpath.HasVal()
                     ? Newtonsoft.Json.JsonConvert.SerializeObject(BeginAttachmentpath)
                     : string.Empty;
             }
@@ -311,7 +311,7 @@ namespace RenneVik.EvnoZa.Request
             {
                 // A missing or rejected list skips the conversion and falls through to the
                 // empty-string result.
-                if (EndAttachmentpath.HasVal<ValueText<string>>())
+                if (EndAttachmentpath.HasVal())
                 {
                     // Items are changed in place; no new list is built.
                     foreach (var v in EndAttachmentpath)
@@ -323,7 +323,7 @@ namespace RenneVik.EvnoZa.Request
 
                 // Produces the JSON text persisted for after-change attachments. It is ignored by
                 // Newtonsoft so that only EndAttachmentpath travels over the wire.
-                return EndAttachmentpath.HasVal<ValueText<string>>()
+                return EndAttachmentpath.HasVal()
                     ? Newtonsoft.Json.JsonConvert.SerializeObject(EndAttachmentpath)
                     : string.Empty;
             }
@@ -471,7 +471,7 @@ namespace RenneVik.EvnoZa.Request
         [Display(Name = "变更前附件")]
         [DisplayName("变更前附件")]
         [Newtonsoft.Json.JsonIgnoreAttribute]
-        public virtual string? BeginAttachment => BeginAttachmentpath.HasVal<string>()
+        public virtual string? BeginAttachment => BeginAttachmentpath.HasVal()
             ? Newtonsoft.Json.JsonConvert.SerializeObject(BeginAttachmentpath)
             : string.Empty;
 
@@ -488,7 +488,7 @@ namespace RenneVik.EvnoZa.Request
         [Display(Name = "变更后附件")]
         [DisplayName("变更后附件")]
         [Newtonsoft.Json.JsonIgnoreAttribute]
-        public virtual string? EndAttachment => EndAttachmentpath.HasVal<string>()
+        public virtual string? EndAttachment => EndAttachmentpath.HasVal()
             ? Newtonsoft.Json.JsonConvert.SerializeObject(EndAttachmentpath)
             : string.Empty;
 

@@ -74,7 +74,7 @@ namespace RenneVik.EvnoZa.Request
         /// </summary>
         [Display(Name = "附件")]
         [DisplayName("附件")]
-        public virtual string? Attachment => AttachmentPath.HasVal<string>()
+        public virtual string? Attachment => AttachmentPath.HasVal()
             ? Newtonsoft.Json.JsonConvert.SerializeObject(AttachmentPath)
             : string.Empty;
 
