@@ -234,9 +234,9 @@ public class ProjectReportInspectionResponse : IResponse
             // The stored text must be a JSON array of objects shaped like ValueText<string>. Text
             // that is not such an array makes JsonConvert throw, and the exception passes out of
             // this getter.
-            var obj = JsonConvert.DeserializeObject<List<ValueText<string>>>(ChecklistAttachment);
-            // If the stored JSON is the literal null, obj is null here and the loop throws.
-            foreach (var item in obj)
+            var attachments = JsonConvert.DeserializeObject<List<ValueText<string>>>(ChecklistAttachment);
+            // If the stored JSON is the literal null, attachments is null here and the loop throws.
+            foreach (var item in attachments)
             {
                 // Only Text is turned into an absolute image link; Value is returned as it was
                 // stored. For example, a stored pair with Value "a" and a relative Text comes back
@@ -246,7 +246,7 @@ public class ProjectReportInspectionResponse : IResponse
 
             // The list is freshly built on every read, so reading this twice yields two separate
             // lists.
-            return obj;
+            return attachments;
         }
     }
     
@@ -278,15 +278,15 @@ public class ProjectReportInspectionResponse : IResponse
 
             // JsonConvert throws if QuantityAttachment is not a JSON array of ValueText<string>
             // objects, and the exception is not caught here.
-            var obj = JsonConvert.DeserializeObject<List<ValueText<string>>>(QuantityAttachment);
-            foreach (var item in obj)
+            var attachments = JsonConvert.DeserializeObject<List<ValueText<string>>>(QuantityAttachment);
+            foreach (var item in attachments)
             {
                 // Only Text is made absolute; Value is left as it was stored.
                 item.Text = item.Text.ToImageAbsoluteUrl();
             }
 
             // A new list is returned on every read.
-            return obj;
+            return attachments;
         }
     }
 
